@@ -1,0 +1,28 @@
+using System.IO;
+
+namespace Jaldavik.Image
+{
+  class ImageFileDNG : ImageFile
+  {
+    public override bool IsFunctionAvailable(string function)
+    {
+      switch (function)
+      {
+        case "ReadExifData": return true;
+        case "WriteExifData": return false;
+      }
+      return false;
+    }
+
+    public override ExifData ReadExifData(string file)
+    {
+      FileStream stream = File.OpenRead(file);
+
+      ExifData ExifData = new ExifData();
+      ExifData.LoadFromStream(stream);
+
+      stream.Close();
+      return ExifData;
+    }
+  }
+}
