@@ -38,7 +38,7 @@ namespace Jaldavik.Image
 
     public static bool IsFileExtensionSupported(string filename)
     {
-      string ext = Path.GetExtension(filename).ToUpper().Substring(1);
+      string ext = Path.GetExtension(filename).ToUpper().TrimStart('.');
 
       switch (ext)
       {
@@ -97,7 +97,7 @@ namespace Jaldavik.Image
       if (u == 0x89504E47) return ImageFile.Type.PNG;
 
       // These files have no signature, so assume type depending on file extension
-      string ext = Path.GetExtension(stream.Name).ToUpper().Substring(1);
+      string ext = Path.GetExtension(stream.Name).ToUpper().TrimStart('.');
       switch (ext)
       {
         case "CR3" : return ImageFile.Type.CR3;
