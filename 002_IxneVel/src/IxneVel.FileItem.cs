@@ -16,7 +16,7 @@ namespace IxneVel
         public DateTime TimeChanged;
         public DateTime TimePictureShot;
         public long SizeInBytes;
-        public string Copyright, ImageDescription, Artist;
+        public string Copyright = "", ImageDescription = "", Artist = "";
 
         public FileItem(string filename)
         {

@@ -75,12 +75,12 @@ namespace IxneVel
         public override XmlElement ToXmlElement(XmlDocument doc)
         {
             XmlElement node = doc.CreateElement(String.Empty, "StepAddNameComponent", String.Empty);
-            Utilities.XmlAppendElement(doc, node, "component", Utilities.GetCheckedRadioTag(groupBoxComponent));
-            Utilities.XmlAppendElement(doc, node, "part", Utilities.GetCheckedRadioTag(groupBoxPart));
-            Utilities.XmlAppendElement(doc, node, "last", upDownLast.Value.ToString());
-            Utilities.XmlAppendElement(doc, node, "allButLast", upDownAllButLast.Value.ToString());
-            Utilities.XmlAppendElement(doc, node, "rangeFrom", upDownRangeFrom.Value.ToString());
-            Utilities.XmlAppendElement(doc, node, "rangeTo", upDownRangeTo.Value.ToString());
+            Ups.XmlAppendElement(doc, node, "component", Ups.GetCheckedRadioTag(groupBoxComponent));
+            Ups.XmlAppendElement(doc, node, "part", Ups.GetCheckedRadioTag(groupBoxPart));
+            Ups.XmlAppendElement(doc, node, "last", upDownLast.Value.ToString());
+            Ups.XmlAppendElement(doc, node, "allButLast", upDownAllButLast.Value.ToString());
+            Ups.XmlAppendElement(doc, node, "rangeFrom", upDownRangeFrom.Value.ToString());
+            Ups.XmlAppendElement(doc, node, "rangeTo", upDownRangeTo.Value.ToString());
             XmlElement destNode = destination.ToXmlElement(doc);
             node.AppendChild(destNode);
             return node;
@@ -91,14 +91,14 @@ namespace IxneVel
             this.DisableChangeEvent = true;
             // Each read falls back to the control's current value, so an element missing from the
             // XML leaves that setting unchanged.
-            Utilities.CheckRadioByTag(groupBoxComponent, Utilities.XmlGetStringChildValue(node, "component", Utilities.GetCheckedRadioTag(groupBoxComponent)));
-            Utilities.CheckRadioByTag(groupBoxPart, Utilities.XmlGetStringChildValue(node, "part", Utilities.GetCheckedRadioTag(groupBoxPart)));
+            Ups.CheckRadioByTag(groupBoxComponent, Ups.XmlGetStringChildValue(node, "component", Ups.GetCheckedRadioTag(groupBoxComponent)));
+            Ups.CheckRadioByTag(groupBoxPart, Ups.XmlGetStringChildValue(node, "part", Ups.GetCheckedRadioTag(groupBoxPart)));
             // Stored counts must lie within the spinners' 1 to 200 range, because NumericUpDown
             // rejects values outside Minimum and Maximum.
-            upDownLast.Value = Utilities.XmlGetIntChildValue(node, "last", (int)upDownLast.Value);
-            upDownAllButLast.Value = Utilities.XmlGetIntChildValue(node, "allButLast", (int)upDownAllButLast.Value);
-            upDownRangeFrom.Value = Utilities.XmlGetIntChildValue(node, "rangeFrom", (int)upDownRangeFrom.Value);
-            upDownRangeTo.Value = Utilities.XmlGetIntChildValue(node, "rangeTo", (int)upDownRangeTo.Value);
+            upDownLast.Value = Ups.XmlGetIntChildValue(node, "last", (int)upDownLast.Value);
+            upDownAllButLast.Value = Ups.XmlGetIntChildValue(node, "allButLast", (int)upDownAllButLast.Value);
+            upDownRangeFrom.Value = Ups.XmlGetIntChildValue(node, "rangeFrom", (int)upDownRangeFrom.Value);
+            upDownRangeTo.Value = Ups.XmlGetIntChildValue(node, "rangeTo", (int)upDownRangeTo.Value);
 
             // The destination element is optional. Without it, the Destination keeps its current
             // settings.
@@ -117,13 +117,13 @@ namespace IxneVel
             // Stays empty if neither component radio is checked, and every part mode then yields
             // an empty string.
             String NameComponent = "";
-            switch (Utilities.GetCheckedRadioTag(groupBoxComponent))
+            switch (Ups.GetCheckedRadioTag(groupBoxComponent))
             {
                 case "name":
                     NameComponent = Path.GetFileNameWithoutExtension(fileItem.Name);
                     break;
                 case "extension":
-                    NameComponent = Utilities.GetExtension(fileItem.Name);
+                    NameComponent = Ups.GetExtension(fileItem.Name);
                     break;
             }
             int last = (int)upDownLast.Value;
@@ -134,7 +134,7 @@ namespace IxneVel
             int rangeTo = (int)upDownRangeTo.Value - 1;
 
             String NameModified;
-            switch (Utilities.GetCheckedRadioTag(groupBoxPart))
+            switch (Ups.GetCheckedRadioTag(groupBoxPart))
             {
                 // An unknown or missing part tag is handled the same as "all".
                 default:

@@ -55,8 +55,8 @@ namespace IxneVel
         public override XmlElement ToXmlElement(XmlDocument doc)
         {
             XmlElement node = doc.CreateElement(String.Empty, "StepAddTimestamp", String.Empty);
-            Utilities.XmlAppendElement(doc, node, "time", Utilities.GetCheckedRadioTag(groupBoxTimeType));
-            Utilities.XmlAppendElement(doc, node, "format", editFormat.Text);
+            Ups.XmlAppendElement(doc, node, "time", Ups.GetCheckedRadioTag(groupBoxTimeType));
+            Ups.XmlAppendElement(doc, node, "format", editFormat.Text);
             XmlElement destNode = destination.ToXmlElement(doc);
             node.AppendChild(destNode);
             return node;
@@ -67,8 +67,8 @@ namespace IxneVel
             this.DisableChangeEvent = true;
             // Missing elements fall back to the current control values, so those settings stay
             // unchanged.
-            Utilities.CheckRadioByTag(groupBoxTimeType, Utilities.XmlGetStringChildValue(node, "time", Utilities.GetCheckedRadioTag(groupBoxTimeType)));
-            editFormat.Text = Utilities.XmlGetStringChildValue(node, "format", editFormat.Text);
+            Ups.CheckRadioByTag(groupBoxTimeType, Ups.XmlGetStringChildValue(node, "time", Ups.GetCheckedRadioTag(groupBoxTimeType)));
+            editFormat.Text = Ups.XmlGetStringChildValue(node, "format", editFormat.Text);
 
             XmlNode destNode = node.SelectSingleNode("destination");
             if (destNode != null)
@@ -119,7 +119,7 @@ namespace IxneVel
         {
             // If no time radio is checked, the default DateTime value is what gets formatted.
             DateTime time = new DateTime();
-            switch (Utilities.GetCheckedRadioTag(groupBoxTimeType))
+            switch (Ups.GetCheckedRadioTag(groupBoxTimeType))
             {
                 case "pictureShot":
                     time = fileItem.TimePictureShot;
