@@ -78,7 +78,7 @@ namespace Jaldavik.Image
       ImgDirectionRef = 0x0010,
       MapDatum        = 0x0012,
       DestLatitudeRef = 0x0013,
-      DestLongitudeRef= 0x0015,
+      DestLongitudeRef = 0x0015,
       DestBearingRef  = 0x0017,
       DestDistanceRef = 0x0019,
       DateStamp       = 0x001D,
