@@ -151,12 +151,24 @@ namespace Tests
         [InlineData("a.tif", true)]
         [InlineData("a.arw", false)]
         [InlineData("a.dng", true)]
+        [InlineData("a.orf", false)]
         public void ReadsExifDataOfJpgAndTiffFiles(string name, bool bigEndian)
         {
             byte[] tiff = Tiff(bigEndian, PrimaryTags("Holiday", bigEndian), PrivateTags());
+            if (name.EndsWith(".orf"))
+                Encoding.ASCII.GetBytes("RO").CopyTo(tiff, 2);     // ORF header: IIRO instead of II*
             string file = WriteFile(name, name.EndsWith(".jpg") ? Jpg(tiff) : tiff);
 
             AssertExif(Read(file), "Holiday");
+        }
+
+        [Fact]
+        public void ZeroFilledDateReadsAsNoDate()
+        {
+            List<Tag> exif = new List<Tag> { Ascii(0x9003, "0000:00:00 00:00:00") };
+            string file = WriteFile("a.jpg", Jpg(Tiff(false, PrimaryTags("Holiday"), exif)));
+
+            Assert.Equal(new DateTime(), Read(file).GetOriginalDate());
         }
 
         [Fact]
@@ -205,6 +217,20 @@ namespace Tests
             Assert.Equal("300/1", written.PrimaryTags.First(t => t.Id == 0x011A).StringVal);
             byte[] content = File.ReadAllBytes(file);
             Assert.Equal(original.Skip(original.Length - 8), content.Skip(content.Length - 8));
+        }
+
+        [Fact]
+        public void FailedWriteKeepsTheOriginalJpg()
+        {
+            byte[] jpg = Jpg(Tiff(false, PrimaryTags("Holiday")));
+            byte[] noScan = jpg.Take(jpg.Length - 8).Concat(new byte[] { 0xFF, 0xD9 }).ToArray();     // ends before any image data
+            string file = WriteFile("a.jpg", noScan);
+            ImageFile image = ImageFile.CreateClassInstanceDependingOnImageFile(file);
+
+            Assert.ThrowsAny<Exception>(() => image.WriteExifData(file, image.ReadExifData(file)));
+
+            Assert.Equal(new[] { file }, Directory.GetFiles(dir));
+            Assert.Equal(noScan, File.ReadAllBytes(file));
         }
 
         [Fact]

@@ -47,10 +47,10 @@ namespace Jaldavik.Image
 
       // First 4 bytes is byteorder
       uint u = ImageFile.UInt32FromByteArray(Data, 0, ImageFile.ByteOrder.BigEndian);
-      ExifByteOrder = (u == 0x49492A00) ? ImageFile.ByteOrder.LittleEndian : ImageFile.ByteOrder.BigEndian;
+      ExifByteOrder = ((u >> 16) == 0x4949) ? ImageFile.ByteOrder.LittleEndian : ImageFile.ByteOrder.BigEndian;
 
-      // Parse the primary IFD
-      ParseIFD(Data, 8, PrimaryTags, this);
+      // Parse the primary IFD, found at the offset that follows the byteorder
+      ParseIFD(Data, (int)ImageFile.UInt32FromByteArray(Data, 4, ExifByteOrder), PrimaryTags, this);
     }
 
     /// <summary>
@@ -71,10 +71,10 @@ namespace Jaldavik.Image
 
       // First 4 bytes is byteorder
       uint u = ImageFile.UInt32FromStream(stream, ImageFile.ByteOrder.BigEndian);
-      ExifByteOrder = (u == 0x49492A00) ? ImageFile.ByteOrder.LittleEndian : ImageFile.ByteOrder.BigEndian;
+      ExifByteOrder = ((u >> 16) == 0x4949) ? ImageFile.ByteOrder.LittleEndian : ImageFile.ByteOrder.BigEndian;
 
-      // Skip 42 tag
-      ImageFile.UInt32FromStream(stream, ExifByteOrder);
+      // Go to the primary IFD, found at the offset that follows the byteorder
+      stream.Position = start + ImageFile.UInt32FromStream(stream, ExifByteOrder);
 
       // Parse the primary IFD
       ParseIFDFromStream(stream, start, PrimaryTags, this);
@@ -402,12 +402,14 @@ namespace Jaldavik.Image
     {
       if (String.IsNullOrWhiteSpace(isoDateTimeString)) return new DateTime();
 
-      DateTime dt = DateTime.ParseExact(isoDateTimeString, "yyyy:MM:dd HH:mm:ss", null);
+      DateTime dt;
+      if (!DateTime.TryParseExact(isoDateTimeString, "yyyy:MM:dd HH:mm:ss", CultureInfo.InvariantCulture,
+        DateTimeStyles.None, out dt)) return new DateTime();
 
       if (!String.IsNullOrWhiteSpace(fractSecString))
       {
-        int millisec = (int)Math.Round(float.Parse("0." + fractSecString, 
-          CultureInfo.InvariantCulture.NumberFormat) * 1000);
+        int millisec = Math.Min(999, (int)Math.Round(float.Parse("0." + fractSecString, 
+          CultureInfo.InvariantCulture.NumberFormat) * 1000));
         dt = new DateTime(dt.Year, dt.Month, dt.Day, dt.Hour, dt.Minute, dt.Second, millisec);
       }
 
@@ -425,11 +427,11 @@ namespace Jaldavik.Image
       }
 
       // If have a valid date, set the date and time
-      string s1 = (DateTime.MinValue.CompareTo(dt) == 0) ? "" : dt.ToString("yyyy:MM:dd HH:mm:ss");
+      string s1 = (DateTime.MinValue.CompareTo(dt) == 0) ? "" : dt.ToString("yyyy:MM:dd HH:mm:ss", CultureInfo.InvariantCulture);
       SetPrimaryTagString(ExifTag.TagIdPrimary.DateTime, s1);
 
       // The fractional seconds are stored as ms/10 string
-      string s2 = ((int)Math.Round(dt.Millisecond / 10.0F)).ToString("D2");
+      string s2 = Math.Min(99, (int)Math.Round(dt.Millisecond / 10.0F)).ToString("D2");
       SetPrivateTagString(ExifTag.TagIdPrivate.SubsecTime, s2);
     }
 
@@ -444,11 +446,11 @@ namespace Jaldavik.Image
       }
 
       // If have a valid date, set the date and time
-      string s1 = dt.ToString("yyyy:MM:dd HH:mm:ss");
+      string s1 = dt.ToString("yyyy:MM:dd HH:mm:ss", CultureInfo.InvariantCulture);
       SetPrivateTagString(ExifTag.TagIdPrivate.DateTimeOriginal, s1);
 
       // The fractional seconds are stored as ms/10 string
-      string s2 = ((int)Math.Round(dt.Millisecond / 10.0F)).ToString("D2");
+      string s2 = Math.Min(99, (int)Math.Round(dt.Millisecond / 10.0F)).ToString("D2");
       SetPrivateTagString(ExifTag.TagIdPrivate.SubsecTimeOriginal, s2);
     }
 
@@ -463,11 +465,11 @@ namespace Jaldavik.Image
       }
 
       // If have a valid date, set the date and time
-      string s1 = dt.ToString("yyyy:MM:dd HH:mm:ss");
+      string s1 = dt.ToString("yyyy:MM:dd HH:mm:ss", CultureInfo.InvariantCulture);
       SetPrivateTagString(ExifTag.TagIdPrivate.DateTimeDigitized, s1);
 
       // The fractional seconds are stored as ms/10 string
-      string s2 = ((int)Math.Round(dt.Millisecond / 10.0F)).ToString("D2");
+      string s2 = Math.Min(99, (int)Math.Round(dt.Millisecond / 10.0F)).ToString("D2");
       SetPrivateTagString(ExifTag.TagIdPrivate.SubsecTimeDigitized, s2);
     }
 

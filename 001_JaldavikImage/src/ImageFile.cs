@@ -70,6 +70,7 @@ namespace Jaldavik.Image
         case ImageFile.Type.ARW: return new ImageFileARW();
         case ImageFile.Type.DNG: return new ImageFileDNG();
         case ImageFile.Type.TIFF: return new ImageFileTIFF();
+        case ImageFile.Type.ORF: return new ImageFileTIFF();
       }
       throw new ImageException(ImageFile.ErrCode.ImageTypeNotSupported);
     }
@@ -159,8 +160,8 @@ namespace Jaldavik.Image
     {
       switch (byteOrder)
       {
-        case ByteOrder.BigEndian   : return (Array[Index] << 8) | Array[Index + 1];
-        case ByteOrder.LittleEndian: return (Array[Index + 1] << 8) | Array[Index];
+        case ByteOrder.BigEndian   : return (short)((Array[Index] << 8) | Array[Index + 1]);
+        case ByteOrder.LittleEndian: return (short)((Array[Index + 1] << 8) | Array[Index]);
       }
       return 0;
     }
@@ -245,7 +246,7 @@ namespace Jaldavik.Image
     {
       byte[] Array = new byte[1];
       if (stream.Read(Array, 0, 1) != 1) throw new ImageException(ErrCode.ReadFromStreamFailed);
-      return Array[0];
+      return (sbyte)Array[0];
     }
 
     public static int SInt16FromStream(FileStream stream, ByteOrder byteOrder)

@@ -18,11 +18,16 @@ namespace Jaldavik.Image
     {
       FileStream stream = File.OpenRead(file);
 
-      ExifData ExifData = new ExifData();
-      ExifData.LoadFromStream(stream);
-
-      stream.Close();
-      return ExifData;
+      try
+      {
+        ExifData ExifData = new ExifData();
+        ExifData.LoadFromStream(stream);
+        return ExifData;
+      }
+      finally
+      {
+        stream.Close();
+      }
     }
   }
 }

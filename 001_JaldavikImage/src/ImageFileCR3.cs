@@ -18,50 +18,57 @@ namespace Jaldavik.Image
     {
       FileStream stream = File.OpenRead(file);
 
-      // Move to the position just after the moov box
-      if (!SetStreamPositionToBoxContent(stream, "moov", ""))
+      try
+      {
+        // Move to the position just after the moov box
+        if (!SetStreamPositionToBoxContent(stream, "moov", ""))
+        {
+          stream.Close();
+          return (new ExifData());
+        }
+
+        // Move to the position just after the uuid box
+        if (!SetStreamPositionToBoxContent(stream, "uuid", "85c0b687 820f 11e0 8111 f4ce462b6a48"))
+        {
+          stream.Close();
+          return (new ExifData());
+        }
+
+        // Remember position for later use
+        long start = stream.Position;
+
+        // Move to CMT1 box and read Exif data
+        stream.Position = start;
+        ExifData ExifData1 = new ExifData();
+        if (SetStreamPositionToBoxContent(stream, "CMT1", ""))
+          ExifData1.LoadFromStream(stream);
+
+        // Move to CMT2 box and read Exif data
+        stream.Position = start;
+        ExifData ExifData2 = new ExifData();
+        if (SetStreamPositionToBoxContent(stream, "CMT2", ""))
+          ExifData2.LoadFromStream(stream);
+
+        // Move to CMT4 box and read Exif data
+        stream.Position = start;
+        ExifData ExifData4 = new ExifData();
+        if (SetStreamPositionToBoxContent(stream, "CMT4", ""))
+          ExifData4.LoadFromStream(stream);
+
+        stream.Close();
+
+        // Return combined Exif data
+        ExifData combinedExifData = new ExifData();
+        combinedExifData.PrimaryTags = ExifData1.PrimaryTags;
+        combinedExifData.PrivateTags = ExifData2.PrimaryTags;
+        combinedExifData.GpsTags = ExifData4.PrimaryTags;
+
+        return combinedExifData;
+      }
+      finally
       {
         stream.Close();
-        return (new ExifData());
       }
-
-      // Move to the position just after the uuid box
-      if (!SetStreamPositionToBoxContent(stream, "uuid", "85c0b687 820f 11e0 8111 f4ce462b6a48"))
-      {
-        stream.Close();
-        return (new ExifData());
-      }
-
-      // Remember position for later use
-      long start = stream.Position;
-
-      // Move to CMT1 box and read Exif data
-      stream.Position = start;
-      ExifData ExifData1 = new ExifData();
-      if (SetStreamPositionToBoxContent(stream, "CMT1", ""))
-        ExifData1.LoadFromStream(stream);
-
-      // Move to CMT2 box and read Exif data
-      stream.Position = start;
-      ExifData ExifData2 = new ExifData();
-      if (SetStreamPositionToBoxContent(stream, "CMT2", ""))
-        ExifData2.LoadFromStream(stream);
-
-      // Move to CMT4 box and read Exif data
-      stream.Position = start;
-      ExifData ExifData4 = new ExifData();
-      if (SetStreamPositionToBoxContent(stream, "CMT4", ""))
-        ExifData4.LoadFromStream(stream);
-
-      stream.Close();
-
-      // Return combined Exif data
-      ExifData combinedExifData = new ExifData();
-      combinedExifData.PrimaryTags = ExifData1.PrimaryTags;
-      combinedExifData.PrivateTags = ExifData2.PrimaryTags;
-      combinedExifData.GpsTags = ExifData4.PrimaryTags;
-
-      return combinedExifData;
     }
 
     private static bool SetStreamPositionToBoxContent(FileStream stream, string boxName, string _boxUUID)
@@ -71,14 +78,20 @@ namespace Jaldavik.Image
       // Search for box with given boxName and optionally uuid
       while (stream.Position < stream.Length - 4)
       {
-        int size = (int)UInt32FromStream(stream, ByteOrder.BigEndian);
+        long start = stream.Position;
+        long size = UInt32FromStream(stream, ByteOrder.BigEndian);
         string name = ReadBoxName(stream);
+
+        // Size 1: a 64-bit size follows the name; size 0: the box extends to the end of the file
+        if (size == 1) size = ((long)UInt32FromStream(stream, ByteOrder.BigEndian) << 32) | UInt32FromStream(stream, ByteOrder.BigEndian);
+        if (size == 0) size = stream.Length - start;
+
         byte[] uuid = name == "uuid" ? ReadUUID(stream) : new byte[0];
 
         if (name == boxName && Ups.CompareByteArrays(uuid, boxUUID)) 
           return (true);
  
-        stream.Position += size - 8;
+        stream.Position = start + size;
       }
 
       return (false);

@@ -66,74 +66,81 @@ namespace Jaldavik.Image
             // Open a stream to the file.
             str = File.OpenRead(file);
 
-            // Let's find EXIF data block.
-            str.Position = 2;
-            while (true)
+            try
             {
-                pos = str.Position;
-                marker = UInt16FromStream(str, ImageFile.ByteOrder.BigEndian);
-                if ((marker == CJpgMarkers.EOI) ||
-                    (marker == CJpgMarkers.SOS))
+                // Let's find EXIF data block.
+                str.Position = 2;
+                while (true)
                 {
-                    // EOI (End Of Image) block or SOS (Start Of Scan) block are last before the pure image data
-                    // so we end without having discovered an EXIF block
-                    str.Close();
-                    return new ExifData();
-                }
+                    pos = str.Position;
+                    marker = UInt16FromStream(str, ImageFile.ByteOrder.BigEndian);
+                    if ((marker == CJpgMarkers.EOI) ||
+                        (marker == CJpgMarkers.SOS))
+                    {
+                        // EOI (End Of Image) block or SOS (Start Of Scan) block are last before the pure image data
+                        // so we end without having discovered an EXIF block
+                        str.Close();
+                        return new ExifData();
+                    }
 
-                if (marker == 65281)
+                    if (marker == 65281)
+                        continue;
+
+                    if ((marker >= 0xFFD0) && (marker <= 0xFFD8))
+                        // This is a restart marker.
                     continue;
 
-                if ((marker >= 0xFFD0) && (marker <= 0xFFD8))
-                    // This is a restart marker.
-                continue;
+                    if (marker == 0xFFFF)
+                        // This is a bad image.
+                        throw new ImageException(ErrCode.BadImageStructure);
 
-                if (marker == 0xFFFF)
-                    // This is a bad image.
-                    throw new ImageException(ErrCode.BadImageStructure);
-
-                // For all non-problematic cases, we can get the size of the block
-                size = (int)ImageFile.UInt16FromStream(str, ImageFile.ByteOrder.BigEndian) - 2;
-                if (size < 0)
-                {
-                    // A block size below 2 cannot cover its own length field.
-                    str.Close();
-                    throw new ImageException(ErrCode.BadImageStructure);
-                }
-                nextBlock = (int)str.Position + size;
-
-                if (marker != CJpgMarkers.APP1)
-                {
-                    // Skip non block
-                    str.Position = nextBlock;
-                }
-
-                else
-                {
-                    // Confirm that the marker has EXIF data.
-                    idString = new byte[6];
-                    str.Read(idString, 0, 6);
-                    if (!Ups.ArrayStartsWithString(idString, "Exif\0\0"))
+                    // For all non-problematic cases, we can get the size of the block
+                    size = (int)ImageFile.UInt16FromStream(str, ImageFile.ByteOrder.BigEndian) - 2;
+                    if (size < 0)
                     {
-                        // Block is not for EXIF data.
+                        // A block size below 2 cannot cover its own length field.
+                        str.Close();
+                        throw new ImageException(ErrCode.BadImageStructure);
+                    }
+                    nextBlock = (int)str.Position + size;
+
+                    if (marker != CJpgMarkers.APP1)
+                    {
+                        // Skip non block
                         str.Position = nextBlock;
                     }
+
                     else
                     {
-                        // Yay! If we've gotten this far, we really are sitting on EXIF data.
-                        break;
+                        // Confirm that the marker has EXIF data.
+                        idString = new byte[6];
+                        str.Read(idString, 0, 6);
+                        if (!Ups.ArrayStartsWithString(idString, "Exif\0\0"))
+                        {
+                            // Block is not for EXIF data.
+                            str.Position = nextBlock;
+                        }
+                        else
+                        {
+                            // Yay! If we've gotten this far, we really are sitting on EXIF data.
+                            break;
+                        }
                     }
-                }
-            } // End of while loop
+                } // End of while loop
 
-            // Let't now use the available routine to get and interpret EXIF data from the stream.
-            metadata = new ExifData();
-            metadata.LoadFromStream(str);
+                // Let't now use the available routine to get and interpret EXIF data from the stream.
+                metadata = new ExifData();
+                metadata.LoadFromStream(str);
 
-            // And don't forget to close the file.
-            str.Close();
+                // And don't forget to close the file.
+                str.Close();
 
-            return metadata;
+                return metadata;
+            }
+            finally
+            {
+                str.Close();
+            }
         } // End if ReadExifData.
 
 
@@ -145,16 +152,38 @@ namespace Jaldavik.Image
         public override void WriteExifData(string file, ExifData exifData)
         {
             FileStream Stream = File.OpenRead(file);
-            LoadContentFromStream(Stream);
-            Stream.Close();
+            try
+            {
+                LoadContentFromStream(Stream);
+            }
+            finally
+            {
+                Stream.Close();
+            }
 
             ReplaceExifDataBlock(exifData);
 
-            File.Delete(file);
+            // Write to a temporary file first, so the original is only replaced once writing succeeded.
+            string temp = file + ".tmp";
+            try
+            {
+                Stream = File.Create(temp);
+                try
+                {
+                    WriteContentToStream(Stream);
+                }
+                finally
+                {
+                    Stream.Close();
+                }
 
-            Stream = File.OpenWrite(file);
-            WriteContentToStream(Stream);
-            Stream.Close();
+                File.Delete(file);
+                File.Move(temp, file);
+            }
+            finally
+            {
+                File.Delete(temp);
+            }
         }
 
         /// <summary>
@@ -227,6 +256,8 @@ namespace Jaldavik.Image
             foreach (JpgBlock Block in Blocks)
             {
                 ImageFile.UInt16ToStream(Block.Marker, Stream, ImageFile.ByteOrder.BigEndian);
+                if (Block.Content == null)                      // Markers without payload have no block size.
+                    continue;
                 ImageFile.UInt16ToStream((uint)(Block.Size + 2), Stream, ImageFile.ByteOrder.BigEndian);        // +2, because size includes the block size itself.
                 Stream.Write(Block.Content, 0, Block.Size);
             }

@@ -23,9 +23,15 @@ namespace Jaldavik.Image
     public override ExifData ReadExifData(string file)
     {
       FileStream stream = File.OpenRead(file);
-      ExifData ExifData = ReadExifData(stream);
-      stream.Close();
-      return ExifData;
+      try
+      {
+        ExifData ExifData = ReadExifData(stream);
+        return ExifData;
+      }
+      finally
+      {
+        stream.Close();
+      }
     }
 
     private ExifData ReadExifData(FileStream stream)
