@@ -111,7 +111,7 @@ namespace Tests
         [InlineData("<StepChangeCaps><nameAction>firstUpper</nameAction><extAction>upper</extAction></StepChangeCaps>", "Holiday.JPG Notes.TXT")]
         [InlineData("<StepChangeCaps><nameAction>wordsUpper</nameAction><extAction>lower</extAction></StepChangeCaps>", "Holiday.jpg Notes.txt")]
         [InlineData("<StepRemoveCharacters><nameAction>range</nameAction><nameFrom>2</nameFrom><nameTo>3</nameTo></StepRemoveCharacters>", "hiday.jpg nes.txt")]
-        [InlineData("<StepRemoveCharacters><nameAction>last</nameAction><nameLast>2</nameLast><extAction>all</extAction></StepRemoveCharacters>", "holid. not.")]
+        [InlineData("<StepRemoveCharacters><nameAction>last</nameAction><nameLast>2</nameLast><extAction>all</extAction></StepRemoveCharacters>", "holid not")]
         [InlineData("<StepRemoveCharacters><nameAction>leading</nameAction><nameLeading>ho</nameLeading><extAction>trailing</extAction><extTrailing>gt</extTrailing></StepRemoveCharacters>", "liday.jp notes.tx")]
         [InlineData("<StepAddTimestamp><time>pictureShot</time><format>yyyy-MM-dd_</format>" + Destination + "</StepAddTimestamp>", "h2021-06-15_oliday.jpg n0001-01-01_otes.txt", "namePosition")]
         [InlineData("<StepAddTimestamp><time>lastChange</time><format>_yyyy</format>" + Destination + "</StepAddTimestamp>", "holiday_2020.jpg notes_2020.txt", "nameEnd")]
@@ -127,6 +127,24 @@ namespace Tests
             MainWindow window = OpenFolderWithSteps(string.Format(step, destinationMode));
 
             Assert.Equal(expected, string.Join(" ", Column(window, 1)));
+        }
+
+        [Fact]
+        public void NameWithoutExtensionGetsNoDot()
+        {
+            WriteText("LICENSE", "text");
+
+            MainWindow window = OpenFolderWithSteps("<StepAddCharacters><characters>_</characters>" + string.Format(Destination, "nameEnd") + "</StepAddCharacters>");
+
+            Assert.Equal(new[] { "LICENSE_" }, Column(window, 1));
+        }
+
+        [Fact]
+        public void TimestampPreviewShowsTheLoadedFormat()
+        {
+            MainWindow window = OpenFolderWithSteps("<StepAddTimestamp><format>yyyy_</format></StepAddTimestamp>");
+
+            Assert.Equal(DateTime.Now.ToString("yyyy_"), window.Controls.Find("editPreview", true)[0].Text);
         }
 
         [Fact]
@@ -192,7 +210,7 @@ namespace Tests
         {
             WriteText("a.txt", "a");
 
-            MainWindow window = OpenFolderWithSteps("<StepChangeCaps><nameAction>upper</nameAction></StepChangeCaps>");
+            MainWindow window = OpenFolderWithSteps("<StepChangeCaps><nameAction>lower</nameAction></StepChangeCaps>");
 
             Assert.Equal(Strings.GetString("ErrNoNamesChanged"), window.Controls["labelMessage"].Text);
         }
@@ -214,11 +232,11 @@ namespace Tests
             fileList.Rename(statistics);
 
             Assert.Equal(5, statistics.filesFound);
-            Assert.Equal(new[] { "b.txt -> f.txt" }, statistics.filesRenamedLog);
+            Assert.Equal(new[] { "b.txt -> f.txt", "c.txt -> C.TXT" }, statistics.filesRenamedLog);
             Assert.Equal(new[] { "a.txt -> b.txt" }, statistics.filesNotRenamedBecauseExistingLog);
-            Assert.Equal(new[] { "c.txt", "e.txt" }, statistics.filesNotRenamedBecauseSameNameLog);
+            Assert.Equal(new[] { "e.txt" }, statistics.filesNotRenamedBecauseSameNameLog);
             Assert.Equal(new[] { "d.txt" }, statistics.filesNotRenamedBecauseNewNameEmptyLog);
-            Assert.Equal(new[] { "a.txt", "c.txt", "d.txt", "e.txt", "f.txt" }, Directory.GetFiles(dir).Select(Path.GetFileName).OrderBy(n => n));
+            Assert.Equal(new[] { "a.txt", "C.TXT", "d.txt", "e.txt", "f.txt" }, Directory.GetFiles(dir).Select(Path.GetFileName).OrderBy(n => n));
         }
 
         [Fact]

@@ -58,7 +58,7 @@ namespace IxneVel
 
         public bool AnyNameChanged()
         {
-            return this.Any(item => item.Name.ToUpper() != item.NewName.ToUpper());
+            return this.Any(item => item.Name != item.NewName);
         }
 
         /// <summary>

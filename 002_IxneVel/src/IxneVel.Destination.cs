@@ -106,7 +106,7 @@ namespace IxneVel
 					break;
 			}
 
-			return namepart + "." + extentpart;
+			return extentpart == "" ? namepart : namepart + "." + extentpart;
 		}
 
 		private void RaiseChangedEvent ()

@@ -112,7 +112,7 @@ namespace IxneVel
 
         public void Rename (Statistics statistics)
         {
-            if (this.Name.ToUpper() == this.NewName.ToUpper())
+            if (this.Name == this.NewName)
             {
                 statistics.filesNotRenamedBecauseSameNameLog.Add(this.Name);
                 return;

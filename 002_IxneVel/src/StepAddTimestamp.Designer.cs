@@ -62,6 +62,7 @@ namespace IxneVel
             // 
             resources.ApplyResources(this.editFormat, "editFormat");
             this.editFormat.Name = "editFormat";
+            this.editFormat.TextChanged += new System.EventHandler(this.EditFormat_TextChanged);
             // 
             // label3
             // 

@@ -33,7 +33,7 @@ namespace IxneVel
             editFormat.Text = "yyyy-MM-dd HH-mm-ss";
             this.AddChangeEventToControls(this);
             editFormat.KeyPress += new KeyPressEventHandler(this.FileNameEditKeyPressHandler);
-            // Fills the preview once at startup. After that, the preset buttons refresh it.
+            // Fills the preview once at startup. After that, every change of the format refreshes it.
             this.UpdatePreview();
         }
 

@@ -90,7 +90,7 @@ namespace IxneVel
 					break;
 			}
 
-			return stem + "." + ext;
+			return ext == "" ? stem : stem + "." + ext;
 		}		
 		
 		private string Capital(string s)

@@ -158,7 +158,7 @@ namespace IxneVel
 				case "trailing": extPart = extPart.TrimEnd(editExtTrailing.Text.ToCharArray()); break;
 			}
 
-			return namePart + "." + extPart;
+			return extPart == "" ? namePart : namePart + "." + extPart;
 		}
 
 		private string RemoveRange(string s, int from, int to)

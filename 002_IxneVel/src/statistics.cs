@@ -28,6 +28,9 @@ namespace IxneVel
         public List<string> filesNotRenamedBecauseFileNotExistsLog = new List<string>();
         public List<string> filesNotRenamedBecauseAuxErrorLog = new List<string>();
 
+        private static readonly Font linkFont = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Underline, GraphicsUnit.Point, ((byte)(0)));
+        private static readonly Font noLinkFont = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+
         public Statistics()
         {
             InitializeComponent();
@@ -78,14 +81,12 @@ namespace IxneVel
         /// <summary>
         /// A count of zero gives black, regular text and the arrow cursor; any other count gives
         /// blue, underlined text and the hand cursor. The label therefore looks clickable only when
-        /// its click handler would open a report. New Font objects are built on every call.
+        /// its click handler would open a report. The two fonts are built once and shared by all labels.
         /// </summary>
         private void PrepareLink(Label label, int count)
         {
             Color linkColor = Color.Blue;
             Color noLinkColor = Color.Black;
-            Font linkFont = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Underline, GraphicsUnit.Point, ((byte)(0)));
-            Font noLinkFont = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             Cursor linkCursor = Cursors.Hand;
             Cursor noLinkCursor = Cursors.Arrow;
 
