@@ -16,23 +16,15 @@ namespace Jaldavik.Image
 
     public override ExifData ReadExifData(string file)
     {
-      FileStream stream = File.OpenRead(file);
-
-      try
+      using (FileStream stream = File.OpenRead(file))
       {
         // Move to the position just after the moov box
         if (!SetStreamPositionToBoxContent(stream, "moov", ""))
-        {
-          stream.Close();
           return (new ExifData());
-        }
 
         // Move to the position just after the uuid box
         if (!SetStreamPositionToBoxContent(stream, "uuid", "85c0b687 820f 11e0 8111 f4ce462b6a48"))
-        {
-          stream.Close();
           return (new ExifData());
-        }
 
         // Remember position for later use
         long start = stream.Position;
@@ -55,8 +47,6 @@ namespace Jaldavik.Image
         if (SetStreamPositionToBoxContent(stream, "CMT4", ""))
           ExifData4.LoadFromStream(stream);
 
-        stream.Close();
-
         // Return combined Exif data
         ExifData combinedExifData = new ExifData();
         combinedExifData.PrimaryTags = ExifData1.PrimaryTags;
@@ -64,10 +54,6 @@ namespace Jaldavik.Image
         combinedExifData.GpsTags = ExifData4.PrimaryTags;
 
         return combinedExifData;
-      }
-      finally
-      {
-        stream.Close();
       }
     }
 

@@ -64,9 +64,7 @@ namespace Jaldavik.Image
             ExifData metadata;
 
             // Open a stream to the file.
-            str = File.OpenRead(file);
-
-            try
+            using (str = File.OpenRead(file))
             {
                 // Let's find EXIF data block.
                 str.Position = 2;
@@ -79,7 +77,6 @@ namespace Jaldavik.Image
                     {
                         // EOI (End Of Image) block or SOS (Start Of Scan) block are last before the pure image data
                         // so we end without having discovered an EXIF block
-                        str.Close();
                         return new ExifData();
                     }
 
@@ -99,7 +96,6 @@ namespace Jaldavik.Image
                     if (size < 0)
                     {
                         // A block size below 2 cannot cover its own length field.
-                        str.Close();
                         throw new ImageException(ErrCode.BadImageStructure);
                     }
                     nextBlock = (int)str.Position + size;
@@ -132,14 +128,7 @@ namespace Jaldavik.Image
                 metadata = new ExifData();
                 metadata.LoadFromStream(str);
 
-                // And don't forget to close the file.
-                str.Close();
-
                 return metadata;
-            }
-            finally
-            {
-                str.Close();
             }
         } // End if ReadExifData.
 
@@ -151,15 +140,8 @@ namespace Jaldavik.Image
         /// <param name="exifData">EXIF data.</param>
         public override void WriteExifData(string file, ExifData exifData)
         {
-            FileStream Stream = File.OpenRead(file);
-            try
-            {
+            using (FileStream Stream = File.OpenRead(file))
                 LoadContentFromStream(Stream);
-            }
-            finally
-            {
-                Stream.Close();
-            }
 
             ReplaceExifDataBlock(exifData);
 
@@ -167,15 +149,8 @@ namespace Jaldavik.Image
             string temp = file + ".tmp";
             try
             {
-                Stream = File.Create(temp);
-                try
-                {
+                using (FileStream Stream = File.Create(temp))
                     WriteContentToStream(Stream);
-                }
-                finally
-                {
-                    Stream.Close();
-                }
 
                 File.Delete(file);
                 File.Move(temp, file);

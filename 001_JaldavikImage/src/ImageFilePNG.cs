@@ -22,15 +22,10 @@ namespace Jaldavik.Image
 
     public override ExifData ReadExifData(string file)
     {
-      FileStream stream = File.OpenRead(file);
-      try
+      using (FileStream stream = File.OpenRead(file))
       {
         ExifData ExifData = ReadExifData(stream);
         return ExifData;
-      }
-      finally
-      {
-        stream.Close();
       }
     }
 

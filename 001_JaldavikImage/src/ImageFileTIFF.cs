@@ -16,17 +16,11 @@ namespace Jaldavik.Image
 
     public override ExifData ReadExifData(string file)
     {
-      FileStream stream = File.OpenRead(file);
-
-      try
+      using (FileStream stream = File.OpenRead(file))
       {
         ExifData ExifData = new ExifData();
         ExifData.LoadFromStream(stream);
         return ExifData;
-      }
-      finally
-      {
-        stream.Close();
       }
     }
   }
