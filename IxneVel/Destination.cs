@@ -75,7 +75,7 @@ namespace IxneVel
 			//  0123456  01234567
 
 			string namepart = System.IO.Path.GetFileNameWithoutExtension(name);
-			string extentpart = Ups.GetExtension(name);
+			string extpart = Ups.GetExtension(name);
 			int namepos = decimal.ToInt32(upDownNamePosition.Value) - 1;
 			int extpos = decimal.ToInt32(upDownExtPosition.Value) - 1;
 
@@ -94,19 +94,19 @@ namespace IxneVel
 					break;
 
 				case "extPosition":
-                    if (extpos < extentpart.Length)
-                        extentpart = extentpart.Substring(0, extpos) + appendix + extentpart.Substring(extpos);
+                    if (extpos < extpart.Length)
+                        extpart = extpart.Substring(0, extpos) + appendix + extpart.Substring(extpos);
                     else
-                        extentpart = extentpart + appendix;
+                        extpart = extpart + appendix;
 
                     break;
 
 				case "extEnd":
-					extentpart = extentpart + appendix;
+					extpart = extpart + appendix;
 					break;
 			}
 
-			return extentpart == "" ? namepart : namepart + "." + extentpart;
+			return extpart == "" ? namepart : namepart + "." + extpart;
 		}
 
 		private void RaiseChangedEvent ()

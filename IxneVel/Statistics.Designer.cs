@@ -11,11 +11,11 @@ namespace IxneVel
         private System.Windows.Forms.Label labelFilesFound;
         private System.Windows.Forms.Label labelFilesRenamed;
         private System.Windows.Forms.Label countFilesRenamed;
-        private System.Windows.Forms.Label countFilesRenamedBecauseAccessDenied;
+        private System.Windows.Forms.Label countFilesNotRenamedBecauseAccessDenied;
         private System.Windows.Forms.Label labelFilesNotRenamedBecauseAccessDenied;
         private System.Windows.Forms.Label labelFilesNotRenamedBecauseSameName;
         private System.Windows.Forms.Label countFilesNotRenamedBecauseSameName;
-        private System.Windows.Forms.Label countFilesNotCopiedBecauseExisting;
+        private System.Windows.Forms.Label countFilesNotRenamedBecauseExisting;
         private System.Windows.Forms.Label labelFilesNotRenamedBecauseExisting;
         private System.Windows.Forms.Label labelFilesNotRenamedBecauseNewNameEmpty;
         private System.Windows.Forms.Label countFilesNotRenamedBecauseNewNameEmpty;
@@ -50,11 +50,11 @@ namespace IxneVel
             this.labelFilesFound = new System.Windows.Forms.Label();
             this.labelFilesRenamed = new System.Windows.Forms.Label();
             this.countFilesRenamed = new System.Windows.Forms.Label();
-            this.countFilesRenamedBecauseAccessDenied = new System.Windows.Forms.Label();
+            this.countFilesNotRenamedBecauseAccessDenied = new System.Windows.Forms.Label();
             this.labelFilesNotRenamedBecauseAccessDenied = new System.Windows.Forms.Label();
             this.labelFilesNotRenamedBecauseSameName = new System.Windows.Forms.Label();
             this.countFilesNotRenamedBecauseSameName = new System.Windows.Forms.Label();
-            this.countFilesNotCopiedBecauseExisting = new System.Windows.Forms.Label();
+            this.countFilesNotRenamedBecauseExisting = new System.Windows.Forms.Label();
             this.labelFilesNotRenamedBecauseExisting = new System.Windows.Forms.Label();
             this.labelFilesNotRenamedBecauseNewNameEmpty = new System.Windows.Forms.Label();
             this.countFilesNotRenamedBecauseNewNameEmpty = new System.Windows.Forms.Label();
@@ -85,10 +85,10 @@ namespace IxneVel
             resources.ApplyResources(this.countFilesRenamed, "countFilesRenamed");
             this.countFilesRenamed.Name = "countFilesRenamed";
             // 
-            // countFilesRenamedBecauseAccessDenied
+            // countFilesNotRenamedBecauseAccessDenied
             // 
-            resources.ApplyResources(this.countFilesRenamedBecauseAccessDenied, "countFilesRenamedBecauseAccessDenied");
-            this.countFilesRenamedBecauseAccessDenied.Name = "countFilesRenamedBecauseAccessDenied";
+            resources.ApplyResources(this.countFilesNotRenamedBecauseAccessDenied, "countFilesNotRenamedBecauseAccessDenied");
+            this.countFilesNotRenamedBecauseAccessDenied.Name = "countFilesNotRenamedBecauseAccessDenied";
             // 
             // labelFilesNotRenamedBecauseAccessDenied
             // 
@@ -109,10 +109,10 @@ namespace IxneVel
             resources.ApplyResources(this.countFilesNotRenamedBecauseSameName, "countFilesNotRenamedBecauseSameName");
             this.countFilesNotRenamedBecauseSameName.Name = "countFilesNotRenamedBecauseSameName";
             // 
-            // countFilesNotCopiedBecauseExisting
+            // countFilesNotRenamedBecauseExisting
             // 
-            resources.ApplyResources(this.countFilesNotCopiedBecauseExisting, "countFilesNotCopiedBecauseExisting");
-            this.countFilesNotCopiedBecauseExisting.Name = "countFilesNotCopiedBecauseExisting";
+            resources.ApplyResources(this.countFilesNotRenamedBecauseExisting, "countFilesNotRenamedBecauseExisting");
+            this.countFilesNotRenamedBecauseExisting.Name = "countFilesNotRenamedBecauseExisting";
             // 
             // labelFilesNotRenamedBecauseExisting
             // 
@@ -126,7 +126,7 @@ namespace IxneVel
             resources.ApplyResources(this.labelFilesNotRenamedBecauseNewNameEmpty, "labelFilesNotRenamedBecauseNewNameEmpty");
             this.labelFilesNotRenamedBecauseNewNameEmpty.ForeColor = System.Drawing.SystemColors.ControlText;
             this.labelFilesNotRenamedBecauseNewNameEmpty.Name = "labelFilesNotRenamedBecauseNewNameEmpty";
-            this.labelFilesNotRenamedBecauseNewNameEmpty.Click += new System.EventHandler(this.labelFilesNotFilesNotRenamedBecauseNewNameEmpty_Click);
+            this.labelFilesNotRenamedBecauseNewNameEmpty.Click += new System.EventHandler(this.labelFilesNotRenamedBecauseNewNameEmpty_Click);
             // 
             // countFilesNotRenamedBecauseNewNameEmpty
             // 
@@ -165,11 +165,11 @@ namespace IxneVel
             this.Controls.Add(this.countFilesNotRenamedBecauseAuxError);
             this.Controls.Add(this.labelFilesNotRenamedBecauseFileNotExists);
             this.Controls.Add(this.countFilesNotRenamedBecauseFileNotExists);
-            this.Controls.Add(this.countFilesNotCopiedBecauseExisting);
+            this.Controls.Add(this.countFilesNotRenamedBecauseExisting);
             this.Controls.Add(this.labelFilesNotRenamedBecauseExisting);
             this.Controls.Add(this.labelFilesNotRenamedBecauseNewNameEmpty);
             this.Controls.Add(this.countFilesNotRenamedBecauseNewNameEmpty);
-            this.Controls.Add(this.countFilesRenamedBecauseAccessDenied);
+            this.Controls.Add(this.countFilesNotRenamedBecauseAccessDenied);
             this.Controls.Add(this.labelFilesNotRenamedBecauseAccessDenied);
             this.Controls.Add(this.labelFilesNotRenamedBecauseSameName);
             this.Controls.Add(this.countFilesNotRenamedBecauseSameName);

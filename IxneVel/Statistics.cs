@@ -63,8 +63,8 @@ namespace IxneVel
             countFilesFound.Text = formatNumber(filesFound);
             countFilesRenamed.Text = formatNumber(filesRenamedLog.Count);
             countFilesNotRenamedBecauseSameName.Text = formatNumber(filesNotRenamedBecauseSameNameLog.Count);
-            countFilesRenamedBecauseAccessDenied.Text = formatNumber(filesNotRenamedBecauseAccessDeniedLog.Count);
-            countFilesNotCopiedBecauseExisting.Text = formatNumber(filesNotRenamedBecauseExistingLog.Count);
+            countFilesNotRenamedBecauseAccessDenied.Text = formatNumber(filesNotRenamedBecauseAccessDeniedLog.Count);
+            countFilesNotRenamedBecauseExisting.Text = formatNumber(filesNotRenamedBecauseExistingLog.Count);
             countFilesNotRenamedBecauseNewNameEmpty.Text = formatNumber(filesNotRenamedBecauseNewNameEmptyLog.Count);
             countFilesNotRenamedBecauseFileNotExists.Text = formatNumber(filesNotRenamedBecauseFileNotExistsLog.Count);
             countFilesNotRenamedBecauseAuxError.Text = formatNumber(filesNotRenamedBecauseAuxErrorLog.Count);
@@ -158,7 +158,7 @@ namespace IxneVel
             }
         }
 
-        private void labelFilesNotFilesNotRenamedBecauseNewNameEmpty_Click(object sender, EventArgs e)
+        private void labelFilesNotRenamedBecauseNewNameEmpty_Click(object sender, EventArgs e)
         {
             if (filesNotRenamedBecauseNewNameEmptyLog.Count > 0)
             {

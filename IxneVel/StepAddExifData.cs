@@ -38,7 +38,7 @@ namespace IxneVel
             panelDestination.Controls.Add(destination);
             destination.Show();
 
-            CultureChanged += StepAddNameComponent_CultureChanged;
+            CultureChanged += StepAddExifData_CultureChanged;
 
             // Set defaults.
 
@@ -62,7 +62,7 @@ namespace IxneVel
             upDownRangeTo.Click += UpDownRange_Click;
         }
 
-        private void StepAddNameComponent_CultureChanged(object sender, EventArgs e)
+        private void StepAddExifData_CultureChanged(object sender, EventArgs e)
         {
             destination.Culture = Culture;
         }
@@ -84,19 +84,19 @@ namespace IxneVel
 
         public override XmlElement ToXmlElement(XmlDocument doc)
         {
-            XmlElement elementAddNameComponent = doc.CreateElement(string.Empty, "StepAddExifData", string.Empty);
+            XmlElement elementAddExifData = doc.CreateElement(string.Empty, "StepAddExifData", string.Empty);
 
-            Ups.XmlAppendElement(doc, elementAddNameComponent, "component", Ups.GetCheckedRadioTag(groupBoxComponent));
-            Ups.XmlAppendElement(doc, elementAddNameComponent, "part", Ups.GetCheckedRadioTag(groupBoxPart));
-            Ups.XmlAppendElement(doc, elementAddNameComponent, "last", upDownLast.Value.ToString());
-            Ups.XmlAppendElement(doc, elementAddNameComponent, "allButLast", upDownAllButLast.Value.ToString());
-            Ups.XmlAppendElement(doc, elementAddNameComponent, "rangeFrom", upDownRangeFrom.Value.ToString());
-            Ups.XmlAppendElement(doc, elementAddNameComponent, "rangeTo", upDownRangeTo.Value.ToString());
+            Ups.XmlAppendElement(doc, elementAddExifData, "component", Ups.GetCheckedRadioTag(groupBoxComponent));
+            Ups.XmlAppendElement(doc, elementAddExifData, "part", Ups.GetCheckedRadioTag(groupBoxPart));
+            Ups.XmlAppendElement(doc, elementAddExifData, "last", upDownLast.Value.ToString());
+            Ups.XmlAppendElement(doc, elementAddExifData, "allButLast", upDownAllButLast.Value.ToString());
+            Ups.XmlAppendElement(doc, elementAddExifData, "rangeFrom", upDownRangeFrom.Value.ToString());
+            Ups.XmlAppendElement(doc, elementAddExifData, "rangeTo", upDownRangeTo.Value.ToString());
 
             XmlElement elementDestination = destination.ToXmlElement(doc);
-            elementAddNameComponent.AppendChild(elementDestination);
+            elementAddExifData.AppendChild(elementDestination);
 
-            return elementAddNameComponent;
+            return elementAddExifData;
         }
 
         public override void LoadFromXmlNode(XmlNode node)

@@ -29,9 +29,9 @@ namespace Jaldavik.Image
         /// <returns>True, if the function is supported, False otherwise.</returns>
         public override bool IsFunctionAvailable(string function)
         {
-            System.Reflection.MethodInfo ufo = typeof(ImageFileJPG).GetMethod("ReadExifData");
+            System.Reflection.MethodInfo method = typeof(ImageFileJPG).GetMethod("ReadExifData");
             Console.WriteLine("ImageFileJPG");
-            Console.WriteLine(ufo.DeclaringType.ToString());
+            Console.WriteLine(method.DeclaringType.ToString());
 
             switch (function)
             {

@@ -8,9 +8,9 @@ namespace Jaldavik.Image
   {
     public override bool IsFunctionAvailable(string function)
     {
-      MethodInfo m = typeof(ImageFilePNG).GetMethod("ReadExifData");
+      MethodInfo method = typeof(ImageFilePNG).GetMethod("ReadExifData");
       Console.WriteLine("ImageFilePNG");
-      Console.WriteLine(m.DeclaringType.ToString());
+      Console.WriteLine(method.DeclaringType.ToString());
 
       switch (function)
       {
