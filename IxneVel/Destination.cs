@@ -62,8 +62,8 @@ namespace IxneVel
 		public void LoadFromXmlNode (XmlNode node)
 		{
 			Ups.CheckRadioByTag(groupBoxDest, Ups.XmlGetStringChildValue(node, "mode", Ups.GetCheckedRadioTag(groupBoxDest)));
-			upDownNamePosition.Value = (decimal)Ups.XmlGetIntChildValue(node, "namePosition", decimal.ToInt32(upDownNamePosition.Value));
-			upDownExtPosition.Value = (decimal)Ups.XmlGetIntChildValue(node, "extPosition", decimal.ToInt32(upDownExtPosition.Value));
+			upDownNamePosition.Value = Ups.XmlGetIntChildValue(node, "namePosition", decimal.ToInt32(upDownNamePosition.Value));
+			upDownExtPosition.Value = Ups.XmlGetIntChildValue(node, "extPosition", decimal.ToInt32(upDownExtPosition.Value));
 		}
 
 		public string Apply (string name, string appendix)

@@ -105,10 +105,10 @@ namespace IxneVel
 
             Ups.CheckRadioByTag(groupBoxComponent, Ups.XmlGetStringChildValue(node, "component", Ups.GetCheckedRadioTag(groupBoxComponent)));
             Ups.CheckRadioByTag(groupBoxPart, Ups.XmlGetStringChildValue(node, "part", Ups.GetCheckedRadioTag(groupBoxPart)));
-            upDownLast.Value = (decimal)Ups.XmlGetIntChildValue(node, "last", decimal.ToInt32(upDownLast.Value));
-            upDownAllButLast.Value = (decimal)Ups.XmlGetIntChildValue(node, "allButLast", decimal.ToInt32(upDownAllButLast.Value));
-            upDownRangeFrom.Value = (decimal)Ups.XmlGetIntChildValue(node, "rangeFrom", decimal.ToInt32(upDownRangeFrom.Value));
-            upDownRangeTo.Value = (decimal)Ups.XmlGetIntChildValue(node, "rangeTo", decimal.ToInt32(upDownRangeTo.Value));
+            upDownLast.Value = Ups.XmlGetIntChildValue(node, "last", decimal.ToInt32(upDownLast.Value));
+            upDownAllButLast.Value = Ups.XmlGetIntChildValue(node, "allButLast", decimal.ToInt32(upDownAllButLast.Value));
+            upDownRangeFrom.Value = Ups.XmlGetIntChildValue(node, "rangeFrom", decimal.ToInt32(upDownRangeFrom.Value));
+            upDownRangeTo.Value = Ups.XmlGetIntChildValue(node, "rangeTo", decimal.ToInt32(upDownRangeTo.Value));
 
             XmlNode nodeDestination = node.SelectSingleNode("destination");
             if (nodeDestination != null)

@@ -276,7 +276,7 @@ namespace Jaldavik.Image
         {
           case TagType.UInt16          : UInt32[i] = ImageFile.UInt16FromByteArray(Data, Pos, order); break;
           case TagType.UInt32          : UInt32[i] = ImageFile.UInt32FromByteArray(Data, Pos, order); break;
-          case TagType.SInt16          : SInt32[i] = (short)ImageFile.SInt16FromByteArray(Data, Pos, order); break;
+          case TagType.SInt16          : SInt32[i] = ImageFile.SInt16FromByteArray(Data, Pos, order); break;
           case TagType.SInt32          : SInt32[i] = ImageFile.SInt32FromByteArray(Data, Pos, order); break;
           case TagType.RationalUnsigned: Rationals[i] = new RationalUnsigned(Data, Pos, order); break;
           case TagType.RationalSigned  : SignedRationals[i] = new RationalSigned(Data, Pos, order); break;

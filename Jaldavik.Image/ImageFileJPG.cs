@@ -56,7 +56,6 @@ namespace Jaldavik.Image
         public override ExifData ReadExifData(string file)
         {
             System.IO.FileStream str;
-            long pos;
             uint marker;
             int size;
             int nextBlock;
@@ -70,7 +69,6 @@ namespace Jaldavik.Image
                 str.Position = 2;
                 while (true)
                 {
-                    pos = str.Position;
                     marker = UInt16FromStream(str, ImageFile.ByteOrder.BigEndian);
                     if ((marker == CJpgMarkers.EOI) ||
                         (marker == CJpgMarkers.SOS))
@@ -80,7 +78,7 @@ namespace Jaldavik.Image
                         return new ExifData();
                     }
 
-                    if (marker == 65281)
+                    if (marker == 0xFF01)
                         continue;
 
                     if ((marker >= 0xFFD0) && (marker <= 0xFFD8))

@@ -24,8 +24,7 @@ namespace Jaldavik.Image
     {
       using (FileStream stream = File.OpenRead(file))
       {
-        ExifData ExifData = ReadExifData(stream);
-        return ExifData;
+        return ReadExifData(stream);
       }
     }
 

@@ -67,7 +67,7 @@ namespace Jaldavik.Image
 			{
 				byte b1 = HexCharToBin(chars[ 2 * i]);
 				byte b2 = HexCharToBin(chars[ 2 * i + 1]);
-				ret[ i] = (byte)(((byte)(b1 << 4)) | b2);
+				ret[ i] = (byte)((b1 << 4) | b2);
 			}
 			return ret;
 		}
