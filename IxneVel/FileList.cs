@@ -46,7 +46,7 @@ namespace IxneVel
         }
 
         /// <summary>
-        /// Returns the files whose new name another file would get too, ignoring case as FileItem.Rename does.
+        /// Returns the files whose new name another file would get too, ignoring case as Windows file names do.
         /// </summary>
         public List<FileItem> FindDoubles()
         {
